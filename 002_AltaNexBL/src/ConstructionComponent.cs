@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using AltaNex.BE;
+using AltaNex.DAL;
+
+namespace AltaNex.BL
+{
+    [System.Security.SecurityCritical]
+    internal class ConstructionComponent : IConstruction
+    {
+
+        /// <summary>
+        /// Keys are trimmed on every add and lookup, so "A " and "A" share one entry. Values are
+        /// kept as given. The dictionary has no locking, and entries stay until ClearCache is
+        /// called.
+        /// </summary>
+        public Dictionary<string, string> _cachevalueMatrix = new Dictionary<string, string>();
+
+        #region IConstruction Membri di
+
+        private Chili.Opf3.ObjectContext Context
+        {
+            get
+            {
+                // Each access asks the factory for the context, so every searcher below gets
+                // whatever context the factory hands out at that moment.
+                return ObjectContextFactory.GetObjectContext();
+
+            }
+        }
+
+        public System.Collections.Generic.IList<AltaNex.BE.Category> GetAllCategories()
+        {
+
+            try
+            {
+                // The language flag is read on each call, so a language switch takes effect on the
+                // next query without rebuilding this component.
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllCategories();
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                // Only the inner exception's message is kept. If the caught exception has no inner
+                // exception, this line throws NullReferenceException instead of
+                // TechnicalException.
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        public void ClearCache()
+        {
+
+            _cachevalueMatrix.Clear();
+
+        }
+
+        public System.Collections.Generic.IList<AltaNex.BE.FunctionalCategory> GetFunctionalCategoriesForCategory(int p)
+        {
+
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetFunctionalCategoriesForCategory(p);
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+
+        }
+
+        public System.Collections.Generic.IList<AltaNex.BE.Construction> GetConstructionsForFunctionalCategory(int p)
+        {
+
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetConstructionsForFunctionalCategory(p);
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+
+
+
+
+        }
+
+        public decimal GetBaseParameter(decimal TotalCosts)
+        {
+
+            if (TotalCosts < (decimal)25000)
+            {
+                // Totals under 25000 are priced as if they were exactly 25000, so the percentage
+                // is capped at the 25000 value: 3 + 1000 / 25000^0.4, about 3 + 1000 / 57.4,
+                // roughly 20.41.
+                return System.Math.Round((3 / (decimal)100 + 10 / (decimal)System.Math.Pow((double)(25000), 0.4)) * (decimal)100, 8);
+
+            }
+            else
+            {
+                // The percentage falls as cost rises. At 1,000,000 it is 3 + 1000 / 1,000,000^0.4
+                // = 3 + 1000 / 251.19, about 6.98. Pow runs in double, so the result carries
+                // double precision before it is rounded to 8 places.
+                return System.Math.Round((3 / (decimal)100 + 10 / (decimal)System.Math.Pow((double)(TotalCosts), 0.4)) * (decimal)100, 8);
+
+            }
+
+        }
+
+        public System.Collections.Generic.IList<AltaNex.BE.Action> GetAllActionsForCategory(string catid)
+        {
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllActionsForCategory(catid);
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        public System.Collections.Generic.IList<AltaNex.BE.Construction> GetAllConstructions()
+        {
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllConstructions();
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        public bool CacheValueMatrixContainsKey(string p)
+        {
+            return _cachevalueMatrix.ContainsKey(p.Trim());
+        }
+
+        public string CacheValueMatrixValue(string p)
+        {
+            // This throws KeyNotFoundException when the trimmed key is absent. A null key throws
+            // from Trim here and in the other cache members.
+            return _cachevalueMatrix[p.Trim()];
+        }
+
+        public void AddCacheValueMatrixValue(string p1, string p2)
+        {
+            // Dictionary.Add throws ArgumentException if the trimmed key is already present.
+            // Callers should check CacheValueMatrixContainsKey first.
+            _cachevalueMatrix.Add(p1.Trim(), p2);
+        }
+
+
+
+        public System.Collections.Generic.IList<AltaNex.BE.PartialAction> GetAllPartialActions()
+        {
+
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllPartialActions();
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        public string GetPartialActionDescriptionFrom(int constructionID, int actionID, string categoryId)
+        {
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetPartialActionDescriptionFrom(constructionID, actionID, categoryId);
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+
+        }
+
+        public System.Collections.Generic.IList<AltaNex.BE.PartialActionCategory> GetAllPartialActionCategories()
+        {
+
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllPartialActionCategories();
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        public System.Collections.Generic.IList<AltaNex.BE.ActionValue> GetAllActionValues()
+        {
+
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllActionValues();
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        public AltaNex.BE.PartialAction GetPartialActionFrom(int constructionID, int actionID)
+        {
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetPartialActionFrom(constructionID, actionID);
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        /// <summary>
+        /// The action code, construction value and factor column are passed to the data layer
+        /// unchanged, and the factor is looked up there.
+        /// </summary>
+        public decimal GetActionFactorFor(string actioncode, decimal constructionvalue, string factorcolumn)
+        {
+            try
+            {
+                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetActionFactorFor(actioncode,constructionvalue,factorcolumn);
+                return temp1;
+
+            }
+            catch (Exception ex)
+            {
+                throw new TechnicalException(ex.InnerException.Message);
+            }
+        }
+
+        #endregion
+
+    }
+}
