@@ -44,7 +44,7 @@ namespace AltaNex
                 Text = AltaNex.Properties.Resources.about;
                 labelControl2.Text = AltaNex.Properties.Resources.developedwith;
                 labelControl3.Text = AltaNex.Properties.Resources.ingenorder;
-                labelControl4.Text = AltaNex.Properties.Resources.evvetia;
+                labelControl4.Text = AltaNex.Properties.Resources.kim;
                 labelControl5.Text = AltaNex.Properties.Resources.kimadress;
                 labelControl6.Text = AltaNex.Properties.Resources.kimcap;
                 labelControl7.Text = AltaNex.Properties.Resources.kimstate;
