@@ -255,11 +255,13 @@ namespace AltaNex
                     Settings.Default.Language == "de" && !string.IsNullOrEmpty(category.DescriptionDE) ? category.DescriptionDE : category.Description, subs);
                 _masterSummaries.Add(master);
                 TreeNode masterNode = partialTreeView.Nodes.Add(master.Name);
+                masterNode.Tag = master;
                 foreach (MasterSummarySubDisplayItem sub in master.Details)
                 {
                     TreeNode subNode = masterNode.Nodes.Add(sub.Name);
+                    subNode.Tag = sub;
                     foreach (PartialActionSummaryDisplayItem item in sub.Details)
-                        subNode.Nodes.Add(string.Format("{0}: {1:N2} + {2:N2} = {3:N2}", item.CODE, item.Earnings, item.Duties, item.Respectives));
+                        subNode.Nodes.Add(string.Format("{0}: {1:N2} + {2:N2} = {3:N2}", item.CODE, item.Earnings, item.Duties, item.Respectives)).Tag = item;
                 }
             }
             partialTreeView.ExpandAll();
@@ -337,13 +339,18 @@ namespace AltaNex
 
         /// <summary>
         /// Called on a remoting thread, and by App on Load; "/as" among the arguments leaves the
-        /// window minimized.
+        /// window minimized (a later start has already called OnNewInstanceCreated).
         /// </summary>
         public void OnMessageReceived(MessageEventArgs e)
         {
             string[] args = e.Message as string[];
-            if (args == null || Array.IndexOf(args, "/as") < 0)
-                BeginInvoke(new MethodInvoker(BringForward));
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                if (args != null && Array.IndexOf(args, "/as") >= 0)
+                    WindowState = FormWindowState.Minimized;
+                else
+                    BringForward();
+            }));
         }
 
         public void OnNewInstanceCreated(EventArgs e)
