@@ -25,8 +25,6 @@ namespace AltaNex
         private List<ConstructionDisplayItem> _constructions = new List<ConstructionDisplayItem>();
         private List<ActionDisplayItem> _actions = new List<ActionDisplayItem>();
         private IList<ActionValue> _actionValues;
-        private List<SummaryDisplayItem> _summaries = new List<SummaryDisplayItem>();
-        private List<MasterSummaryDisplayItem> _masterSummaries = new List<MasterSummaryDisplayItem>();
 
         /// <summary>
         /// The arguments are not read here: App hands them to OnMessageReceived on Load.
@@ -207,7 +205,7 @@ namespace AltaNex
         {
             IConstruction service = ServiceFactory.Current.ConstructionService;
             decimal keyparam = dutiesNumericUpDown.Value;
-            _summaries = new List<SummaryDisplayItem>();
+            List<SummaryDisplayItem> summaries = new List<SummaryDisplayItem>();
             bool reduced = false;
             foreach (ConstructionDisplayItem c in _constructions)
                 foreach (IGrouping<int, ActionDisplayItem> phase in _actions.Where(a => a.HasColumn(c.UniqueKey)).GroupBy(a => a.Category.FuncCatID).OrderBy(g => g.Key))
@@ -218,12 +216,11 @@ namespace AltaNex
                     // Reading a sum runs the calculation that sets the reduced-action flag.
                     _ = summary.Actionsum;
                     reduced |= summary.hasreducedactions();
-                    _summaries.Add(summary);
+                    summaries.Add(summary);
                 }
-            summaryBindingSource.DataSource = _summaries;
+            summaryBindingSource.DataSource = summaries;
             reducedLabel.Visible = reduced;
 
-            _masterSummaries = new List<MasterSummaryDisplayItem>();
             partialTreeView.Nodes.Clear();
             foreach (PartialActionCategory category in service.GetAllPartialActionCategories())
             {
@@ -253,7 +250,6 @@ namespace AltaNex
                 }
                 MasterSummaryDisplayItem master = new MasterSummaryDisplayItem(
                     Settings.Default.Language == "de" && !string.IsNullOrEmpty(category.DescriptionDE) ? category.DescriptionDE : category.Description, subs);
-                _masterSummaries.Add(master);
                 TreeNode masterNode = partialTreeView.Nodes.Add(master.Name);
                 masterNode.Tag = master;
                 foreach (MasterSummarySubDisplayItem sub in master.Details)
