@@ -12,7 +12,6 @@ namespace AltaNex.DAL {
 	using Chili.Opf3.Concurrency.Md5;
 	using Chili.Opf3.Storages;
 	using Chili.Opf3.Storages.OleDb; 
-	using Chili.Opf3.Storages.SqlServer;
 	using AltaNex.BE;
 	
 	/// <summary>
