@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -15,34 +16,66 @@ namespace AltaNex.Tests
     public class DownloadUpdateDialogTests
     {
         /// <summary>
-        /// Shows the dialog while the site answers setup.exe requests with status and body, and
-        /// returns the dialog once the download has ended.
+        /// Runs what the WebClient posts back on the test thread, as the program's form thread would.
+        /// </summary>
+        private class PostedCalls : SynchronizationContext
+        {
+            public readonly BlockingCollection<Action> Calls = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                Calls.Add(() => d(state));
+            }
+        }
+
+        /// <summary>
+        /// Shows the dialog while the site answers setup.exe with status and body, and returns the
+        /// dialog once the download has ended.
         /// </summary>
         private static DownloadUpdateDialog Download(int status, byte[] body)
         {
             var listener = new HttpListener();
             listener.Prefixes.Add("http://updates.example/");
             listener.Start();
-            listener.BeginGetContext(result =>
+            ThreadPool.QueueUserWorkItem(state =>
             {
-                HttpListenerContext context = listener.EndGetContext(result);
-                context.Response.StatusCode = context.Request.Url.AbsolutePath == "/setup.exe" ? status : 404;
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            }, null);
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        context.Response.StatusCode = context.Request.Url.AbsolutePath == "/setup.exe" ? status : 404;
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // The listener was closed.
+                }
+            });
+            SynchronizationContext previous = SynchronizationContext.Current;
+            var posted = new PostedCalls();
             try
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var dialog = new DownloadUpdateDialog();
+                // Set after the dialog's controls exist: Mono's control constructor installs its own
+                // context, which posts to the thread that first made one (another test's, maybe).
+                SynchronizationContext.SetSynchronizationContext(posted);
                 string waiting = dialog.Controls["statusLabel"].Text;
                 dialog.Show();
                 var clock = Stopwatch.StartNew();
                 while (dialog.Controls["statusLabel"].Text == waiting && clock.Elapsed.TotalSeconds < 30)
+                {
+                    if (posted.Calls.TryTake(out Action call, 50))
+                        call();
                     Application.DoEvents();
+                }
                 return dialog;
             }
             finally
             {
+                SynchronizationContext.SetSynchronizationContext(previous);
                 listener.Close();
             }
         }

@@ -39,7 +39,10 @@ namespace AltaNex.Tests
         {
             using (Process process = Process.Start(new ProcessStartInfo("mono", "AltaNex.exe " + args) { UseShellExecute = false }))
             {
-                Assert.True(process.WaitForExit(60000));
+                bool ended = process.WaitForExit(30000);
+                if (!ended)
+                    process.Kill();
+                Assert.True(ended);
                 Assert.Equal(0, process.ExitCode);
             }
         }
