@@ -8,10 +8,6 @@ using DevExpress.XtraEditors;
 using AltaNex.BL;
 using DevExpress.XtraEditors.Controls;
 using AltaNex.DisplayItems;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.DataAccess;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using AltaNex.Properties;
 using AltaNex.BE;
 namespace AltaNex
