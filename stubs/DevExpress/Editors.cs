@@ -157,34 +157,37 @@ namespace DevExpress.XtraEditors
 		}
 
 		public AppearanceObject Appearance { get; private set; }
-		public BorderStyles BorderStyle
-		{
-			get { return _borderStyle; }
-			set {
-				_borderStyle = value;
-				_owner.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
-			}
-		}
+		public BorderStyles BorderStyle { get { return _borderStyle; } set { _borderStyle = value; _owner.Invalidate(); } }
 	}
 
 	/// <summary>
-	/// Shows EditValue, a web address or an e-mail address, as a link; a click opens it with the
-	/// system's handler (an e-mail address as mailto:).
+	/// Shows EditValue, a web address or an e-mail address, as a link on one line; a click opens it
+	/// with the system's handler (an e-mail address as mailto:).
 	/// </summary>
-	public class HyperLinkEdit : LinkLabel
+	public class HyperLinkEdit : Control
 	{
 		public HyperLinkEdit()
 		{
-			BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
+			Cursor = Cursors.Hand;
 			Properties = new HyperLinkEditProperties(this);
 		}
 
 		public HyperLinkEditProperties Properties { get; private set; }
-		public object EditValue { get { return Text; } set { Text = (string)value; } }
+		public object EditValue { get { return Text; } set { Text = (string)value; Invalidate(); } }
 
-		protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
+		protected override void OnPaint(PaintEventArgs e)
 		{
-			base.OnLinkClicked(e);
+			using (Font font = new Font(Font, FontStyle.Underline))
+				TextRenderer.DrawText(e.Graphics, Text, font, ClientRectangle, Color.Blue,
+					TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+			if (Properties.BorderStyle != BorderStyles.NoBorder)
+				ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+		}
+
+		protected override void OnClick(EventArgs e)
+		{
+			base.OnClick(e);
 			Process.Start(Text.Contains("@") && !Text.Contains(":") ? "mailto:" + Text : Text);
 		}
 	}

@@ -109,12 +109,11 @@ namespace DevExpress.XtraEditors
 				ChangingEventArgs e = new ChangingEventArgs(_value, value);
 				if (EditValueChanging != null)
 					EditValueChanging(this, e);
-				if (!e.Cancel) {
+				if (!e.Cancel)
 					_value = value;
-					if (EditValueChanged != null)
-						EditValueChanged(this, EventArgs.Empty);
-				}
 				ShowValue();
+				if (!e.Cancel && EditValueChanged != null)
+					EditValueChanged(this, EventArgs.Empty);
 			}
 		}
 
@@ -140,8 +139,9 @@ namespace DevExpress.XtraEditors
 
 		private void ShowValue()
 		{
+			object row = GetSelectedDataRow();
 			_showing = true;
-			SelectedIndex = Items.IndexOf(GetSelectedDataRow());
+			SelectedIndex = row == null ? -1 : Items.IndexOf(row);
 			_showing = false;
 			Invalidate();
 		}

@@ -101,13 +101,13 @@ namespace DevExpress.XtraEditors
 				ChangingEventArgs e = new ChangingEventArgs(_value, value);
 				if (EditValueChanging != null)
 					EditValueChanging(this, e);
-				if (!e.Cancel) {
+				if (!e.Cancel)
 					_value = value;
-					if (EditValueChanged != null)
-						EditValueChanged(this, EventArgs.Empty);
-				}
-			}
-			ShowValue();
+				ShowValue();
+				if (!e.Cancel && EditValueChanged != null)
+					EditValueChanged(this, EventArgs.Empty);
+			} else
+				ShowValue();
 		}
 
 		internal void ShowValue()
