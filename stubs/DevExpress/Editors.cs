@@ -15,8 +15,8 @@ namespace DevExpress.XtraEditors
 	public enum LabelAutoSizeMode { Default, Vertical }
 
 	/// <summary>
-	/// A label that sizes itself to its text: Default fits width and height, Vertical keeps the width
-	/// and fits the height.
+	/// A label, on a transparent ground, that sizes itself to its text: Default fits width and height,
+	/// Vertical keeps the width and fits the height.
 	/// </summary>
 	public class LabelControl : Label
 	{
@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors
 		public LabelControl()
 		{
 			AutoSize = false;
+			BackColor = Color.Transparent;
 			Appearance = new AppearanceObject();
 			Appearance.Changed = delegate {
 				if (Appearance.Font != null && Appearance.Font != Font)
@@ -180,7 +181,7 @@ namespace DevExpress.XtraEditors
 		{
 			using (Font font = new Font(Font, FontStyle.Underline))
 				TextRenderer.DrawText(e.Graphics, Text, font, ClientRectangle, Color.Blue,
-					TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+					TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
 			if (Properties.BorderStyle != BorderStyles.NoBorder)
 				ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
 		}
