@@ -189,7 +189,11 @@ namespace DevExpress.XtraEditors
 		protected override void OnClick(EventArgs e)
 		{
 			base.OnClick(e);
-			Process.Start(Text.Contains("@") && !Text.Contains(":") ? "mailto:" + Text : Text);
+			try {
+				Process.Start(Text.Contains("@") && !Text.Contains(":") ? "mailto:" + Text : Text);
+			} catch (Win32Exception) {
+				// The system has no handler for this kind of link: the click opens nothing.
+			}
 		}
 	}
 }

@@ -137,6 +137,12 @@ namespace DevExpress.XtraEditors
 			ShowValue();
 		}
 
+		protected override void OnLeave(EventArgs e)
+		{
+			ValidateEditText();
+			base.OnLeave(e);
+		}
+
 		/// <summary>Takes typed text; text that is no number brings back the current value.</summary>
 		protected override void ValidateEditText()
 		{
