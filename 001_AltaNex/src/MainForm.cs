@@ -257,7 +257,7 @@ namespace AltaNex
                     TreeNode subNode = masterNode.Nodes.Add(sub.Name);
                     subNode.Tag = sub;
                     foreach (PartialActionSummaryDisplayItem item in sub.Details)
-                        subNode.Nodes.Add(string.Format("{0}: {1:N2} + {2:N2} = {3:N2}", item.CODE, item.Earnings, item.Duties, item.Respectives)).Tag = item;
+                        subNode.Nodes.Add(string.Format("{0}: {1:N2} + {2:N2} = {3:N2}", item.CODE.Trim(), item.Earnings, item.Duties, item.Respectives)).Tag = item;
                 }
             }
             partialTreeView.ExpandAll();

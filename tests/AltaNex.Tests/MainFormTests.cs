@@ -44,6 +44,14 @@ namespace AltaNex.Tests
                 .First(r => ((ActionDisplayItem)r.Tag).Code == action).Cells[column];
         }
 
+        /// <summary>
+        /// The factor a cell shows after its tick mark.
+        /// </summary>
+        private static decimal Value(MainForm form, string action, int column)
+        {
+            return decimal.Parse(((string)Cell(form, action, column).Value).Substring(4));
+        }
+
         private static void Tick(MainForm form, string action, int column)
         {
             form.ToggleAction(Cell(form, action, column).RowIndex, column);
@@ -63,13 +71,14 @@ namespace AltaNex.Tests
                 Assert.Equal(2, Find<DataGridView>(form, "worksGrid").Rows.Count);
                 Assert.Equal(new[] { "E.05 ", "V.02 " }, actions.Columns.Cast<DataGridViewColumn>().Skip(3).Select(c => c.HeaderText));
                 Tick(form, "QdI.01", 3);
-                Assert.Equal(0.08m, decimal.Parse(((string)Cell(form, "QdI.01", 3).Value).Substring(4)));
+                Assert.Equal(0.08m, Value(form, "QdI.01", 3));
 
                 // The new costs fall in the next band of QdI.01: the cached value must not stay.
+                form.ReplaceConstruction(0, "E.05 ", Work("E.05", 2000000));
+                Assert.Equal(0.06m, Value(form, "QdI.01", 3));
                 form.ReplaceConstruction(0, "E.05 ", Work("E.05", 2000000, "bis"));
                 Assert.Equal("E.05 bis", actions.Columns[3].HeaderText);
-                Assert.Equal("[x] ", ((string)Cell(form, "QdI.01", 3).Value).Substring(0, 4));
-                Assert.Equal(0.06m, decimal.Parse(((string)Cell(form, "QdI.01", 3).Value).Substring(4)));
+                Assert.StartsWith("[x] ", (string)Cell(form, "QdI.01", 3).Value);
 
                 form.DeleteConstruction(0);
                 Assert.Equal(new[] { "V.02 " }, actions.Columns.Cast<DataGridViewColumn>().Skip(3).Select(c => c.HeaderText));
@@ -83,8 +92,8 @@ namespace AltaNex.Tests
         {
             using (MainForm form = NewForm(Work("U.03", 100000), Work("E.05", 100000)))
             {
-                Assert.Equal(0.2m, decimal.Parse(((string)Cell(form, "QaI.01", 3).Value).Substring(4)));
-                Assert.Equal(0.045m, decimal.Parse(((string)Cell(form, "QaI.01", 4).Value).Substring(4)));
+                Assert.Equal(0.2m, Value(form, "QaI.01", 3));
+                Assert.Equal(0.045m, Value(form, "QaI.01", 4));
                 Assert.Equal("[ ] " + Resources.na, Cell(form, "QaI.03", 3).Value);
 
                 Tick(form, "QbIII.01", 4);
@@ -101,6 +110,7 @@ namespace AltaNex.Tests
         {
             using (MainForm form = NewForm(Work("E.05", 500000)))
             {
+                Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
                 Find<NumericUpDown>(form, "dutiesNumericUpDown").Value = 4;
                 Tick(form, "QbIII.01", 3);
                 Tick(form, "QbIII.07", 3);
@@ -144,8 +154,10 @@ namespace AltaNex.Tests
         [Fact]
         public void MessagesRestoreTheWindowUnlessTheyHoldAs()
         {
-            using (MainForm form = NewForm())
+            // Not shown: without a window manager only a window never mapped keeps the state set.
+            using (MainForm form = new MainForm(new string[0]))
             {
+                Assert.NotEqual(System.IntPtr.Zero, form.Handle);
                 form.WindowState = FormWindowState.Minimized;
                 form.OnMessageReceived(new MessageEventArgs(new[] { "/as" }));
                 Application.DoEvents();
