@@ -10,8 +10,10 @@ using Xunit;
 namespace AltaNex.Tests
 {
     /// <summary>
-    /// The main window over the sample data of ingen.sql, driven through its own methods.
+    /// The main window over the sample data of ingen.sql, driven through its own methods. Shares
+    /// the value cache and the data context with ConstructionServiceTests, so runs in their collection.
     /// </summary>
+    [Collection("ConstructionService")]
     public class MainFormTests
     {
         private static MainForm NewForm(params ConstructionDisplayItem[] works)
