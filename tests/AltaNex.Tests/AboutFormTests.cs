@@ -6,6 +6,8 @@ using Xunit;
 
 namespace AltaNex.Tests
 {
+    /// <summary>Runs alone, like the dialog's tests: windows are drawn from one thread at a time.</summary>
+    [Collection("ConstructionService")]
     public class AboutFormTests
     {
         [Fact]

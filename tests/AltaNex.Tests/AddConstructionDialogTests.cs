@@ -12,8 +12,11 @@ using Xunit;
 namespace AltaNex.Tests
 {
     /// <summary>
-    /// The add and edit dialog over the sample data of ingen.sql, driven through its controls.
+    /// The add and edit dialog over the sample data of ingen.sql, driven through its controls. Runs
+    /// alone: it reads the shared service, and Mono's Windows Forms breaks (SIGSEGV in cairo) when
+    /// windows are drawn from two threads at once.
     /// </summary>
+    [Collection("ConstructionService")]
     public class AddConstructionDialogTests
     {
         private static IConstruction Service
