@@ -97,17 +97,15 @@ namespace DevExpress.XtraEditors
 			UserEdit = false;
 			if (value.HasValue)
 				value = Properties.Constrain(value.Value);
-			if (value != _value) {
-				ChangingEventArgs e = new ChangingEventArgs(_value, value);
-				if (EditValueChanging != null)
-					EditValueChanging(this, e);
-				if (!e.Cancel)
-					_value = value;
-				ShowValue();
-				if (!e.Cancel && EditValueChanged != null)
-					EditValueChanged(this, EventArgs.Empty);
-			} else
-				ShowValue();
+			ChangingEventArgs e = new ChangingEventArgs(_value, value);
+			if (value != _value && EditValueChanging != null)
+				EditValueChanging(this, e);
+			bool changed = value != _value && !e.Cancel;
+			if (changed)
+				_value = value;
+			ShowValue();
+			if (changed && EditValueChanged != null)
+				EditValueChanged(this, EventArgs.Empty);
 		}
 
 		internal void ShowValue()
