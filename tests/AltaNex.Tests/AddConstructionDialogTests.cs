@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AltaNex.BE;
 using AltaNex.BL;
@@ -44,26 +43,14 @@ namespace AltaNex.Tests
 
         /// <summary>
         /// Presses OK as the button does (a dialog result of OK, then closing) and gives the error
-        /// message shown, or null. A timer reads and closes Mono's message box, which keeps its text
-        /// in msgbox_text.
+        /// message shown, or null.
         /// </summary>
         private static string PressOk(AddConstructionDialog dialog)
         {
-            string message = null;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box == null)
-                        return;
-                    message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
-                };
-                timer.Start();
+            return MessageBoxes.Answer(DialogResult.OK, () => {
                 dialog.DialogResult = DialogResult.OK;
                 dialog.Close();
-            }
-            return message;
+            });
         }
 
         [Fact]
@@ -214,6 +201,26 @@ namespace AltaNex.Tests
                 Assert.Equal(new[] { 100000m, 70000m, 30000m, 2m, 4m },
                     new[] { "totalspinEdit1", "bodyspinEdit2", "measurespinEdit3", "geospinEdit2", "inspectorspinEdit3" }.Select(n => Find<SpinEdit>(dialog, n).Value));
                 Assert.Equal("lotto 2", Find<TextEdit>(dialog, "extratextEdit1").Text);
+            }
+        }
+
+        [Fact]
+        public void ClosingWithoutOkAsksWhetherToSave()
+        {
+            using (BaseDialog dialog = new BaseDialog())
+            {
+                dialog.Show();
+                Assert.Equal(Resources.qst_SaveMessage, MessageBoxes.Answer(DialogResult.Cancel, dialog.Close));
+                Assert.True(dialog.Visible);
+                MessageBoxes.Answer(DialogResult.Yes, dialog.Close);
+                Assert.False(dialog.Visible);
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            using (BaseDialog dialog = new BaseDialog(true))
+            {
+                dialog.Show();
+                Assert.Null(MessageBoxes.Answer(DialogResult.Cancel, dialog.Close));
+                Assert.False(dialog.Visible);
             }
         }
     }

@@ -82,7 +82,10 @@ namespace AltaNex.Tests
                 Assert.Equal("E.05 bis", actions.Columns[3].HeaderText);
                 Assert.StartsWith("[x] ", (string)Cell(form, "QdI.01", 3).Value);
 
-                form.DeleteConstruction(0);
+                ToolStripItem delete = Find<ToolStrip>(form, "toolStrip1").Items["deleteToolStripButton"];
+                Assert.Equal(Resources.qst_DeleteConstruction, MessageBoxes.Answer(DialogResult.No, delete.PerformClick));
+                Assert.Equal(2, Find<DataGridView>(form, "worksGrid").Rows.Count);
+                MessageBoxes.Answer(DialogResult.Yes, delete.PerformClick);
                 Assert.Equal(new[] { "V.02 " }, actions.Columns.Cast<DataGridViewColumn>().Skip(3).Select(c => c.HeaderText));
                 Assert.Single(Find<DataGridView>(form, "worksGrid").Rows);
                 Assert.False(((ActionDisplayItem)Cell(form, "QdI.01", 3).OwningRow.Tag).HasColumn("E.05 bis"));
