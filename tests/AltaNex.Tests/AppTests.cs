@@ -85,25 +85,8 @@ namespace AltaNex.Tests
         [Fact]
         public void AnotherPublishedReleaseIsAnnouncedAndDownloaded()
         {
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://updates.example/");
-            listener.Start();
-            ThreadPool.QueueUserWorkItem(state => {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext context = listener.GetContext();
-                        byte[] body = Encoding.ASCII.GetBytes(context.Request.Url.AbsolutePath == "/version.txt" ? "9.9.9.9\n" : "setup");
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                }
-                catch (Exception)
-                {
-                    // The listener was closed.
-                }
-            });
+            HttpListener listener = DownloadUpdateDialogTests.Serve(path =>
+                Encoding.ASCII.GetBytes(path == "/version.txt" ? "9.9.9.9\n" : "setup"));
             try
             {
                 string message = null;

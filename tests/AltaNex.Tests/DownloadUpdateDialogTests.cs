@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Concurrent;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -16,23 +14,10 @@ namespace AltaNex.Tests
     public class DownloadUpdateDialogTests
     {
         /// <summary>
-        /// Runs what the WebClient posts back on the test thread, as the program's form thread would.
+        /// Serves http://updates.example/ until closed: each path gets the body answer gives, or 404
+        /// when it gives null.
         /// </summary>
-        private class PostedCalls : SynchronizationContext
-        {
-            public readonly BlockingCollection<Action> Calls = new BlockingCollection<Action>();
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                Calls.Add(() => d(state));
-            }
-        }
-
-        /// <summary>
-        /// Shows the dialog while the site answers setup.exe with status and body, and returns the
-        /// dialog once the download has ended.
-        /// </summary>
-        private static DownloadUpdateDialog Download(int status, byte[] body)
+        internal static HttpListener Serve(Func<string, byte[]> answer)
         {
             var listener = new HttpListener();
             listener.Prefixes.Add("http://updates.example/");
@@ -44,8 +29,10 @@ namespace AltaNex.Tests
                     while (true)
                     {
                         HttpListenerContext context = listener.GetContext();
-                        context.Response.StatusCode = context.Request.Url.AbsolutePath == "/setup.exe" ? status : 404;
-                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        byte[] body = answer(context.Request.Url.AbsolutePath);
+                        context.Response.StatusCode = body == null ? 404 : 200;
+                        if (body != null)
+                            context.Response.OutputStream.Write(body, 0, body.Length);
                         context.Response.Close();
                     }
                 }
@@ -54,28 +41,30 @@ namespace AltaNex.Tests
                     // The listener was closed.
                 }
             });
-            SynchronizationContext previous = SynchronizationContext.Current;
-            var posted = new PostedCalls();
+            return listener;
+        }
+
+        /// <summary>
+        /// Shows the dialog while the site answers setup.exe with body (404 when null), and returns
+        /// the dialog once the download has ended.
+        /// </summary>
+        private static DownloadUpdateDialog Download(byte[] body)
+        {
+            HttpListener listener = Serve(path => path == "/setup.exe" ? body : null);
             try
             {
                 var dialog = new DownloadUpdateDialog();
-                // Set after the dialog's controls exist: Mono's control constructor installs its own
-                // context, which posts to the thread that first made one (another test's, maybe).
-                SynchronizationContext.SetSynchronizationContext(posted);
                 string waiting = dialog.Controls["statusLabel"].Text;
-                dialog.Show();
-                var clock = Stopwatch.StartNew();
-                while (dialog.Controls["statusLabel"].Text == waiting && clock.Elapsed.TotalSeconds < 30)
-                {
-                    if (posted.Calls.TryTake(out Action call, 50))
-                        call();
-                    Application.DoEvents();
-                }
+                MessageBoxes.While(() => dialog.ShowDialog(), () => {
+                    if (dialog.Controls["statusLabel"].Text == waiting)
+                        return false;
+                    dialog.Close();
+                    return true;
+                });
                 return dialog;
             }
             finally
             {
-                SynchronizationContext.SetSynchronizationContext(previous);
                 listener.Close();
             }
         }
@@ -88,7 +77,7 @@ namespace AltaNex.Tests
             var body = new byte[200000];
             new Random(5).NextBytes(body);
 
-            using (DownloadUpdateDialog dialog = Download(200, body))
+            using (DownloadUpdateDialog dialog = Download(body))
             {
                 Assert.True(dialog.okSimpleButton.Enabled);
                 Assert.Contains(file, dialog.Controls["statusLabel"].Text);
@@ -99,7 +88,7 @@ namespace AltaNex.Tests
         [Fact]
         public void FailedDownloadShowsTheErrorAndKeepsOkDisabled()
         {
-            using (DownloadUpdateDialog dialog = Download(404, new byte[0]))
+            using (DownloadUpdateDialog dialog = Download(null))
             {
                 Assert.False(dialog.okSimpleButton.Enabled);
                 Assert.Contains("404", dialog.Controls["statusLabel"].Text);

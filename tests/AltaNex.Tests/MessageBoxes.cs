@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace AltaNex.Tests
@@ -12,15 +14,48 @@ namespace AltaNex.Tests
     internal static class MessageBoxes
     {
         /// <summary>
-        /// Runs act while a timer calls step every 50 ms until step returns true.
+        /// Takes what is posted to it, to run on the timer below.
+        /// </summary>
+        private class PostedCalls : SynchronizationContext
+        {
+            public readonly ConcurrentQueue<Action> Calls = new ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                Calls.Enqueue(() => d(state));
+            }
+        }
+
+        /// <summary>
+        /// Runs act while a timer calls step every 50 ms until step returns true. What the program
+        /// posts to its thread's context (a WebClient's events) runs on the timer too: Mono's own
+        /// context posts to the thread that made the first control, which may be another test's.
         /// </summary>
         internal static void While(Action act, Func<bool> step)
         {
-            using (Timer timer = new Timer { Interval = 50 })
+            SynchronizationContext previous = SynchronizationContext.Current;
+            var posted = new PostedCalls();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(posted);
+            try
             {
-                timer.Tick += delegate { if (step()) timer.Stop(); };
-                timer.Start();
-                act();
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += delegate {
+                        Action call;
+                        while (posted.Calls.TryDequeue(out call))
+                            call();
+                        if (step())
+                            timer.Stop();
+                    };
+                    timer.Start();
+                    act();
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             }
         }
 
