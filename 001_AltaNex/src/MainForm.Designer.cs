@@ -21,6 +21,9 @@ namespace AltaNex
             this.editToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.deleteToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.languageToolStripDropDownButton = new System.Windows.Forms.ToolStripDropDownButton();
+            this.italianToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.germanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.exitToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.dutiesPanel = new System.Windows.Forms.Panel();
@@ -75,6 +78,7 @@ namespace AltaNex
             this.editToolStripButton,
             this.deleteToolStripButton,
             this.toolStripSeparator1,
+            this.languageToolStripDropDownButton,
             this.aboutToolStripButton,
             this.exitToolStripButton});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
@@ -106,6 +110,29 @@ namespace AltaNex
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
+            // 
+            // languageToolStripDropDownButton
+            // 
+            this.languageToolStripDropDownButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.languageToolStripDropDownButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.italianToolStripMenuItem,
+            this.germanToolStripMenuItem});
+            this.languageToolStripDropDownButton.Name = "languageToolStripDropDownButton";
+            this.languageToolStripDropDownButton.Text = "Lingua";
+            // 
+            // italianToolStripMenuItem
+            // 
+            this.italianToolStripMenuItem.Name = "italianToolStripMenuItem";
+            this.italianToolStripMenuItem.Tag = "it";
+            this.italianToolStripMenuItem.Text = "Italiano";
+            this.italianToolStripMenuItem.Click += new System.EventHandler(this.languageToolStripMenuItem_Click);
+            // 
+            // germanToolStripMenuItem
+            // 
+            this.germanToolStripMenuItem.Name = "germanToolStripMenuItem";
+            this.germanToolStripMenuItem.Tag = "de";
+            this.germanToolStripMenuItem.Text = "Deutsch";
+            this.germanToolStripMenuItem.Click += new System.EventHandler(this.languageToolStripMenuItem_Click);
             // 
             // aboutToolStripButton
             // 
@@ -389,6 +416,9 @@ namespace AltaNex
         private System.Windows.Forms.ToolStripButton editToolStripButton;
         private System.Windows.Forms.ToolStripButton deleteToolStripButton;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripDropDownButton languageToolStripDropDownButton;
+        private System.Windows.Forms.ToolStripMenuItem italianToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem germanToolStripMenuItem;
         private System.Windows.Forms.ToolStripButton aboutToolStripButton;
         private System.Windows.Forms.ToolStripButton exitToolStripButton;
         private System.Windows.Forms.Panel dutiesPanel;

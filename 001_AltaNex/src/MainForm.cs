@@ -57,6 +57,7 @@ namespace AltaNex
             {
                 editToolStripButton.Text = Resources.edit;
                 deleteToolStripButton.Text = Resources.delete;
+                languageToolStripDropDownButton.Text = Resources.language;
                 aboutToolStripButton.Text = Resources.about;
                 exitToolStripButton.Text = Resources.exit;
                 worksTabPage.Text = Resources.projectactions;
@@ -306,6 +307,21 @@ namespace AltaNex
             if (index >= 0 && index < _constructions.Count &&
                 UITools.ShowQuestionMessage(Resources.qst_DeleteConstruction, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 DeleteConstruction(index);
+        }
+
+        /// <summary>
+        /// The data layer takes the language once, at the start: a change is saved and the program closed.
+        /// </summary>
+        private void languageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string language = (string)((ToolStripItem)sender).Tag;
+            if (language != Settings.Default.Language &&
+                UITools.ShowQuestionMessage(Resources.qst_ChangeLanguage, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                Settings.Default.Language = language;
+                Settings.Default.Save();
+                Close();
+            }
         }
 
         private void aboutToolStripButton_Click(object sender, EventArgs e)

@@ -157,6 +157,30 @@ namespace AltaNex.Tests
         }
 
         [Fact]
+        public void ChoosingTheOtherLanguageSavesItAndClosesTheWindowOnlyOnYes()
+        {
+            using (MainForm form = NewForm())
+            {
+                ToolStripItem italian = ((ToolStripDropDownButton)Find<ToolStrip>(form, "toolStrip1").Items["languageToolStripDropDownButton"]).DropDownItems["italianToolStripMenuItem"];
+                try
+                {
+                    Assert.Equal(Resources.qst_ChangeLanguage, MessageBoxes.Answer(DialogResult.No, italian.PerformClick));
+                    Assert.Equal("de", Settings.Default.Language);
+                    Assert.False(form.IsDisposed);
+                    MessageBoxes.Answer(DialogResult.Yes, italian.PerformClick);
+                    Settings.Default.Reload();
+                    Assert.Equal("it", Settings.Default.Language);
+                    Assert.True(form.IsDisposed);
+                }
+                finally
+                {
+                    Settings.Default.Language = "de";
+                    Settings.Default.Save();
+                }
+            }
+        }
+
+        [Fact]
         public void MessagesRestoreTheWindowUnlessTheyHoldAs()
         {
             // Not shown: without a window manager only a window never mapped keeps the state set.
