@@ -173,8 +173,10 @@ namespace AltaNex
                     return false;
                 }
                 // Takes the display item of the selected row and writes the inputs onto it, so the
-                // returned object is that list item.
+                // returned object is that list item. An empty list leaves no row selected.
                 _currentConstruction = constructionlookUpEdit3.GetSelectedDataRow() as ConstructionDisplayItem;
+                if (_currentConstruction == null)
+                    throw new ArgumentNullException("construction");
                 _currentConstruction.Extra = extratextEdit1.Text;
                 _currentConstruction.IsFacility = facilitycheckEdit2.Checked;
                 if (_selectedconstructions != null)
@@ -222,7 +224,8 @@ namespace AltaNex
         private void checkEdit1_CheckedChanged(object sender, EventArgs e)
         {
             // Search by code disables the category cascade and lists every construction.
-            // Unchecking reloads the list from the current functional category.
+            // Unchecking reloads the list from the current functional category; the category stays
+            // locked when editing.
             if (checkEdit1.Checked)
             {
                 categorylookUpEdit1.Enabled = false;
@@ -231,7 +234,7 @@ namespace AltaNex
             }
             else
             {
-                categorylookUpEdit1.Enabled = true;
+                categorylookUpEdit1.Enabled = _selectedconstructions != null;
                 functionallookUpEdit2.Enabled = true;
                 RefreshConstructions((int)functionallookUpEdit2.EditValue);
             }

@@ -23,16 +23,19 @@ namespace AltaNex
         /// </summary>
         public bool CopyKey(RegistryKey parentKey, string keyNameToCopy, string newKeyName)
         {
-            //Create new key
-            RegistryKey destinationKey = parentKey.CreateSubKey(newKeyName, RegistryKeyPermissionCheck.ReadWriteSubTree);
-
             //Open the sourceKey we are copying from
-            RegistryKey sourceKey = parentKey.OpenSubKey(keyNameToCopy, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
+            using (RegistryKey sourceKey = parentKey.OpenSubKey(keyNameToCopy, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl))
+            {
+                // A missing source creates nothing.
+                if (sourceKey == null)
+                    return false;
 
-            // The destination is created or opened before the source is read. If a key with the
-            // new name already exists, values with matching names are overwritten and the others
-            // are kept.
-            RecurseCopyKey(sourceKey, destinationKey);  
+                //Create new key
+                using (RegistryKey destinationKey = parentKey.CreateSubKey(newKeyName, RegistryKeyPermissionCheck.ReadWriteSubTree))
+                    // If a key with the new name already exists, values with matching names are
+                    // overwritten and the others are kept.
+                    RecurseCopyKey(sourceKey, destinationKey);
+            }
 
             return true;
         }
@@ -42,9 +45,10 @@ namespace AltaNex
             //copy all the values
             foreach (String valueName in sourceKey.GetValueNames())
             {
-                object objValue = sourceKey.GetValue(valueName);
+                object objValue = sourceKey.GetValue(valueName, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                 // The kind is read separately so SetValue writes the same registry type, such as
-                // ExpandString or DWord, instead of one inferred from the object.
+                // ExpandString or DWord, instead of one inferred from the object; an ExpandString
+                // is read unexpanded.
                 RegistryValueKind valKind = sourceKey.GetValueKind(valueName);
                 destinationKey.SetValue(valueName, objValue, valKind);
             }
@@ -57,9 +61,9 @@ namespace AltaNex
             {
                 // Each child is opened under the source and created with the same name under the
                 // destination, so the tree is mirrored depth first.
-                RegistryKey sourceSubKey = sourceKey.OpenSubKey(sourceSubKeyName, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
-                RegistryKey destSubKey = destinationKey.CreateSubKey(sourceSubKeyName, RegistryKeyPermissionCheck.ReadWriteSubTree);
-                RecurseCopyKey(sourceSubKey, destSubKey);
+                using (RegistryKey sourceSubKey = sourceKey.OpenSubKey(sourceSubKeyName, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl))
+                using (RegistryKey destSubKey = destinationKey.CreateSubKey(sourceSubKeyName, RegistryKeyPermissionCheck.ReadWriteSubTree))
+                    RecurseCopyKey(sourceSubKey, destSubKey);
             }
         }
                 

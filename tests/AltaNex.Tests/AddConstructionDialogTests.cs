@@ -152,11 +152,16 @@ namespace AltaNex.Tests
         }
 
         [Fact]
-        public void ZeroTotalIsRefusedAndTheDialogStaysOpen()
+        public void ZeroTotalOrNoWorkIsRefusedAndTheDialogStaysOpen()
         {
             using (AddConstructionDialog dialog = Open())
             {
                 Assert.Equal(string.Format(Resources.error_MandatoryFieldNotCompiled, Resources.Total), PressOk(dialog));
+                Assert.True(dialog.Visible);
+                // 0 is what a category without functional categories leaves: no work is listed.
+                Find<LookUpEdit>(dialog, "functionallookUpEdit2").EditValue = 0;
+                Find<SpinEdit>(dialog, "totalspinEdit1").Value = 1000;
+                Assert.Equal(string.Format(Resources.error_MandatoryFieldNotCompiled, Resources.construction), PressOk(dialog));
                 Assert.True(dialog.Visible);
             }
         }

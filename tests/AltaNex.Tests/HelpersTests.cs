@@ -42,6 +42,7 @@ namespace AltaNex.Tests
             parent.DeleteSubKeyTree("to", false);
             RegistryKey from = parent.CreateSubKey("from");
             from.SetValue("n", 7, RegistryValueKind.DWord);
+            from.SetValue("path", "%HOME%/x", RegistryValueKind.ExpandString);
             from.CreateSubKey("child").SetValue("s", "text");
 
             Assert.True(new RegistryUtilities().RenameSubKey(parent, "from", "to"));
@@ -50,6 +51,7 @@ namespace AltaNex.Tests
             RegistryKey to = parent.OpenSubKey("to");
             Assert.Equal(7, to.GetValue("n"));
             Assert.Equal(RegistryValueKind.DWord, to.GetValueKind("n"));
+            Assert.Equal("%HOME%/x", to.GetValue("path", null, RegistryValueOptions.DoNotExpandEnvironmentNames));
             Assert.Equal("text", to.OpenSubKey("child").GetValue("s"));
         }
     }
