@@ -126,6 +126,7 @@ namespace AltaNex.Tests
 
             Assert.Equal("Progettazione architettonica", In(true, () => Service.GetPartialActionDescriptionFrom(1, 7, "1")));
             Assert.Equal("Anlagenplanung", In(false, () => Service.GetPartialActionDescriptionFrom(5, 7, "2, 1")));
+            Assert.Null(Service.GetPartialActionDescriptionFrom(1, 1, "1"));
         }
 
         [Fact]

@@ -200,12 +200,12 @@ namespace AltaNex.DAL {
 		/// <summary>
 		/// factorcolumn is placed into the SQL as is, so it must be one of the ACTION_VALUES factor
 		/// column names. Rows with a null or zero LIMIT match any value; if several rows match,
-		/// only one comes back.
+		/// only one comes back, and if none does the factor is 0.
 		/// </summary>
 		public Decimal GetActionFactorFor(String actioncode, Decimal constructionvalue, String factorcolumn) {
 			String sql = "  SELECT " + factorcolumn + " AS SVALUE FROM ACTION_VALUES where CODE = {0} AND (LIMIT IS NULL OR LIMIT=0 OR (\n\n LOWER_LIMIT<={1} AND LIMIT>{2}))";
 
-			return this.Context.GetObject<Skalar>(new SqlQuery(sql, actioncode, constructionvalue, constructionvalue)).Value;
+			return this.Context.GetObject<Skalar>(new SqlQuery(sql, actioncode, constructionvalue, constructionvalue))?.Value ?? 0;
 		}
 
 		public IList<Construction> GetAllConstructions()
@@ -222,8 +222,9 @@ namespace AltaNex.DAL {
 
 		/// <summary>
 		/// Returns the standard partial action for the construction's main category and action
-		/// unless that construction has an exception, plus any exception's own partial action. The
-		/// IDs are inlined, so the extra query parameters are not used by placeholders.
+		/// unless that construction has an exception, plus any exception's own partial action, or
+		/// null when there is none. The IDs are inlined, so the extra query parameters are not used
+		/// by placeholders.
 		/// </summary>
 		public String GetPartialActionDescriptionFrom(Int32 constructionID, Int32 actionID, String categoryId)
 		{
@@ -232,7 +233,7 @@ namespace AltaNex.DAL {
 
 			sql = "SELECT pa.description" + ((italian) ? "" : "_DE") + " AS SVALUE\nFROM PARTIAL_ACTIONS AS pa\nWHERE pa.ID in (Select spa.partial_action_id from standard_partial_actions spa, PARTIAL_ACTION_CAT_STANDARD pacs, category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons\n\nwhere c.id=spa.construction_category_id and pacs.PARTIAL_ACTIONS_CATEGORY_ID in (" + categoryIds + ") and pacs.STANDARD_PARTIAL_ACTION=spa.ID and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " AND spa.ID not in (SELECT spae.STANDARD_PARTIAL_ACTION_ID from STANDARD_PARTIAL_ACTION_EXCEPTIONS spae where  spae.CONSTRUCTION_ID=" + constructionID.ToString() + "))\n\nor pa.ID in (Select spae.partial_action_id from standard_partial_actions spa,PARTIAL_ACTION_CAT_STANDARD pacs,  category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons, STANDARD_PARTIAL_ACTION_EXCEPTIONS spae\n\nwhere c.id=spa.construction_category_id and pacs.PARTIAL_ACTIONS_CATEGORY_ID in (" + categoryIds + ") and pacs.STANDARD_PARTIAL_ACTION=spa.ID and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " and spae.STANDARD_PARTIAL_ACTION_ID=spa.ID and spae.CONSTRUCTION_ID=cons.ID);";
 
-			return this.Context.GetObject<SkalarString>(new SqlQuery(sql, constructionID, actionID)).Value;
+			return this.Context.GetObject<SkalarString>(new SqlQuery(sql, constructionID, actionID))?.Value;
 		}
 
 		public IList<PartialActionCategory> GetAllPartialActionCategories()
