@@ -42,10 +42,9 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                // Only the inner exception's message is kept. If the caught exception has no inner
-                // exception, this line throws NullReferenceException instead of
-                // TechnicalException.
-                throw new TechnicalException(ex.InnerException.Message);
+                // The inner exception's message is kept, or the caught exception's own when it has
+                // none; the caught exception itself goes along as the inner one.
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 
@@ -67,7 +66,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
 
         }
@@ -83,7 +82,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
 
 
@@ -123,7 +122,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 
@@ -137,7 +136,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 
@@ -173,7 +172,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 
@@ -187,7 +186,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
 
         }
@@ -203,7 +202,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 
@@ -218,7 +217,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 
@@ -232,7 +231,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 
@@ -250,7 +249,7 @@ namespace AltaNex.BL
             }
             catch (Exception ex)
             {
-                throw new TechnicalException(ex.InnerException.Message);
+                throw new TechnicalException((ex.InnerException ?? ex).Message, ex);
             }
         }
 

@@ -12,17 +12,19 @@ namespace AltaNex.BL
         {
             try
             {
-                System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
-                String host = "google.com";
-                byte[] buffer = new byte[32];
-                // The 50 ms timeout is short, so a slow but working link can still report no
-                // connectivity.
-                int timeout = 50;
-                System.Net.NetworkInformation.PingOptions pingOptions = new System.Net.NetworkInformation.PingOptions();
-                System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout, buffer, pingOptions);
-                // Any status other than Success, and any exception, gives false. This only
-                // measures reachability of this one host by ICMP.
-                if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) return true;
+                using (System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping())
+                {
+                    String host = "google.com";
+                    byte[] buffer = new byte[32];
+                    // The 50 ms timeout is short, so a slow but working link can still report no
+                    // connectivity.
+                    int timeout = 50;
+                    System.Net.NetworkInformation.PingOptions pingOptions = new System.Net.NetworkInformation.PingOptions();
+                    System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout, buffer, pingOptions);
+                    // Any status other than Success, and any exception, gives false. This only
+                    // measures reachability of this one host by ICMP.
+                    if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) return true;
+                }
             }
             catch
             {
@@ -37,10 +39,9 @@ namespace AltaNex.BL
             {
                 using (WebClient wc = new WebClient())
                 {
-                    var wb = new WebClient();
                     // Returns the raw response body with no trimming or parsing. The caller
                     // compares it to the running version.
-                    var data = wb.DownloadString("http://updates.example/version.txt");
+                    var data = wc.DownloadString("http://updates.example/version.txt");
                     return data;
                 }
             }catch

@@ -184,6 +184,7 @@ namespace AltaNex.Tests
                 Environment.CurrentDirectory = empty;
                 TechnicalException ex = Assert.Throws<TechnicalException>(() => Service.GetAllCategories());
                 Assert.Contains("ingen.mdb", ex.Message);
+                Assert.IsType<Chili.Opf3.Storages.StorageException>(ex.InnerException);
                 Assert.False(File.Exists(Path.Combine(empty, "ingen.mdb")));
             }
             finally
