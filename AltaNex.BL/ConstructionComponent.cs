@@ -36,8 +36,7 @@ namespace AltaNex.BL
             {
                 // The language flag is read on each call, so a language switch takes effect on the
                 // next query without rebuilding this component.
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllCategories();
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetAllCategories();
 
             }
             catch (Exception ex)
@@ -55,13 +54,12 @@ namespace AltaNex.BL
 
         }
 
-        public System.Collections.Generic.IList<AltaNex.BE.FunctionalCategory> GetFunctionalCategoriesForCategory(int p)
+        public System.Collections.Generic.IList<AltaNex.BE.FunctionalCategory> GetFunctionalCategoriesForCategory(int categoryId)
         {
 
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetFunctionalCategoriesForCategory(p);
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetFunctionalCategoriesForCategory(categoryId);
 
             }
             catch (Exception ex)
@@ -71,13 +69,12 @@ namespace AltaNex.BL
 
         }
 
-        public System.Collections.Generic.IList<AltaNex.BE.Construction> GetConstructionsForFunctionalCategory(int p)
+        public System.Collections.Generic.IList<AltaNex.BE.Construction> GetConstructionsForFunctionalCategory(int functionalCategoryId)
         {
 
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetConstructionsForFunctionalCategory(p);
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetConstructionsForFunctionalCategory(functionalCategoryId);
 
             }
             catch (Exception ex)
@@ -90,15 +87,15 @@ namespace AltaNex.BL
 
         }
 
-        public decimal GetBaseParameter(decimal TotalCosts)
+        public decimal GetBaseParameter(decimal totalCosts)
         {
 
-            if (TotalCosts < (decimal)25000)
+            if (totalCosts < 25000)
             {
                 // Totals under 25000 are priced as if they were exactly 25000, so the percentage
                 // is capped at the 25000 value: 3 + 1000 / 25000^0.4, about 3 + 1000 / 57.4,
                 // roughly 20.41.
-                return System.Math.Round((3 / (decimal)100 + 10 / (decimal)System.Math.Pow((double)(25000), 0.4)) * (decimal)100, 8);
+                return Math.Round((3 / (decimal)100 + 10 / (decimal)Math.Pow(25000, 0.4)) * 100, 8);
 
             }
             else
@@ -106,7 +103,7 @@ namespace AltaNex.BL
                 // The percentage falls as cost rises. At 1,000,000 it is 3 + 1000 / 1,000,000^0.4
                 // = 3 + 1000 / 251.19, about 6.98. Pow runs in double, so the result carries
                 // double precision before it is rounded to 8 places.
-                return System.Math.Round((3 / (decimal)100 + 10 / (decimal)System.Math.Pow((double)(TotalCosts), 0.4)) * (decimal)100, 8);
+                return Math.Round((3 / (decimal)100 + 10 / (decimal)Math.Pow((double)totalCosts, 0.4)) * 100, 8);
 
             }
 
@@ -116,8 +113,7 @@ namespace AltaNex.BL
         {
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllActionsForCategory(catid);
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetAllActionsForCategory(catid);
 
             }
             catch (Exception ex)
@@ -130,8 +126,7 @@ namespace AltaNex.BL
         {
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllConstructions();
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetAllConstructions();
 
             }
             catch (Exception ex)
@@ -140,23 +135,23 @@ namespace AltaNex.BL
             }
         }
 
-        public bool CacheValueMatrixContainsKey(string p)
+        public bool CacheValueMatrixContainsKey(string key)
         {
-            return _cachevalueMatrix.ContainsKey(p.Trim());
+            return _cachevalueMatrix.ContainsKey(key.Trim());
         }
 
-        public string CacheValueMatrixValue(string p)
+        public string CacheValueMatrixValue(string key)
         {
             // This throws KeyNotFoundException when the trimmed key is absent. A null key throws
             // from Trim here and in the other cache members.
-            return _cachevalueMatrix[p.Trim()];
+            return _cachevalueMatrix[key.Trim()];
         }
 
-        public void AddCacheValueMatrixValue(string p1, string p2)
+        public void AddCacheValueMatrixValue(string key, string value)
         {
             // Dictionary.Add throws ArgumentException if the trimmed key is already present.
             // Callers should check CacheValueMatrixContainsKey first.
-            _cachevalueMatrix.Add(p1.Trim(), p2);
+            _cachevalueMatrix.Add(key.Trim(), value);
         }
 
 
@@ -166,8 +161,7 @@ namespace AltaNex.BL
 
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllPartialActions();
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetAllPartialActions();
 
             }
             catch (Exception ex)
@@ -180,8 +174,7 @@ namespace AltaNex.BL
         {
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetPartialActionDescriptionFrom(constructionID, actionID, categoryId);
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetPartialActionDescriptionFrom(constructionID, actionID, categoryId);
 
             }
             catch (Exception ex)
@@ -196,8 +189,7 @@ namespace AltaNex.BL
 
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllPartialActionCategories();
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetAllPartialActionCategories();
 
             }
             catch (Exception ex)
@@ -211,8 +203,7 @@ namespace AltaNex.BL
 
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetAllActionValues();
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetAllActionValues();
 
             }
             catch (Exception ex)
@@ -225,8 +216,7 @@ namespace AltaNex.BL
         {
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetPartialActionFrom(constructionID, actionID);
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetPartialActionFrom(constructionID, actionID);
 
             }
             catch (Exception ex)
@@ -243,8 +233,7 @@ namespace AltaNex.BL
         {
             try
             {
-                var temp1 = new AltaNex.DAL.ConstructionSearcher(Context, AltaNex.BL.ServiceFactory.Current.Isitalian).GetActionFactorFor(actioncode,constructionvalue,factorcolumn);
-                return temp1;
+                return new ConstructionSearcher(Context, ServiceFactory.Current.Isitalian).GetActionFactorFor(actioncode,constructionvalue,factorcolumn);
 
             }
             catch (Exception ex)

@@ -14,15 +14,15 @@ namespace AltaNex.BL
         /// </summary>
         void ClearCache();
 
-        System.Collections.Generic.IList<AltaNex.BE.FunctionalCategory> GetFunctionalCategoriesForCategory(int p);
+        System.Collections.Generic.IList<AltaNex.BE.FunctionalCategory> GetFunctionalCategoriesForCategory(int categoryId);
 
-        System.Collections.Generic.IList<AltaNex.BE.Construction> GetConstructionsForFunctionalCategory(int p);
+        System.Collections.Generic.IList<AltaNex.BE.Construction> GetConstructionsForFunctionalCategory(int functionalCategoryId);
 
         /// <summary>
         /// Takes total costs and returns a percentage, not a fraction, rounded to 8 decimals.
         /// Inputs below 25000 are treated as 25000.
         /// </summary>
-        decimal GetBaseParameter(decimal TotalCosts);
+        decimal GetBaseParameter(decimal totalCosts);
 
         System.Collections.Generic.IList<AltaNex.BE.Action> GetAllActionsForCategory(string catid);
 
@@ -32,11 +32,11 @@ namespace AltaNex.BL
         /// The cache members trim their keys, and AddCacheValueMatrixValue throws if the trimmed
         /// key is already cached.
         /// </summary>
-        bool CacheValueMatrixContainsKey(string p);
+        bool CacheValueMatrixContainsKey(string key);
 
-        string CacheValueMatrixValue(string p);
+        string CacheValueMatrixValue(string key);
 
-        void AddCacheValueMatrixValue(String p1, String p2);
+        void AddCacheValueMatrixValue(String key, String value);
 
 
         System.Collections.Generic.IList<AltaNex.BE.PartialAction> GetAllPartialActions();

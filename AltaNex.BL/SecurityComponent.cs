@@ -41,8 +41,7 @@ namespace AltaNex.BL
                 {
                     // Returns the raw response body with no trimming or parsing. The caller
                     // compares it to the running version.
-                    var data = wc.DownloadString("http://updates.example/version.txt");
-                    return data;
+                    return wc.DownloadString("http://updates.example/version.txt");
                 }
             }catch
             {

@@ -176,15 +176,15 @@ namespace AltaNex.DAL {
             return this.Context.GetObjectSet<Category>(new SqlQuery(sql));
         }
 
-        public IList<FunctionalCategory> GetFunctionalCategoriesForCategory(Int32 p) {
+        public IList<FunctionalCategory> GetFunctionalCategoriesForCategory(Int32 categoryId) {
 			String sql = "  SELECT * from FUNCTIONAL_CATEGORY where CATEGORY_ID={0} ORDER BY ID ASC";
-            return this.Context.GetObjectSet<FunctionalCategory>(new SqlQuery(sql, p));
+            return this.Context.GetObjectSet<FunctionalCategory>(new SqlQuery(sql, categoryId));
         }
 
-        public IList<Construction> GetConstructionsForFunctionalCategory(Int32 p) {
+        public IList<Construction> GetConstructionsForFunctionalCategory(Int32 functionalCategoryId) {
 			String sql = "SELECT CONSTRUCTION.*,CATEGORY.ID AS MAINCATEGORYID,CATEGORY.DESCRIPTION as MAINCATEGORY_IT,CATEGORY.DESCRIPTION_DE as MAINCATEGORY_DE, CATEGORY.DESCRIPTION" + ((italian) ? "" : "_DE") + " as MAINCATEGORY, CATEGORY.DESCRIPTION" + ((!italian) ? "" : "_DE") + " as MAINCATEGORYOTHER\nFROM (CONSTRUCTION  inner join FUNCTIONAL_CATEGORY on FUNCTIONAL_CATEGORY.ID=CONSTRUCTION.FUNCTIONAL_CATEGORY_ID)  inner join CATEGORY on CATEGORY.ID=FUNCTIONAL_CATEGORY.CATEGORY_ID where FUNCTIONAL_CATEGORY_ID={0} ORDER BY CONSTRUCTION.DESCRIPTION" + ((italian) ? "" : "_DE") + " ASC";
 
-            return this.Context.GetObjectSet<Construction>(new SqlQuery(sql, p));
+            return this.Context.GetObjectSet<Construction>(new SqlQuery(sql, functionalCategoryId));
         }
 
         /// <summary>
@@ -228,10 +228,9 @@ namespace AltaNex.DAL {
 		/// </summary>
 		public String GetPartialActionDescriptionFrom(Int32 constructionID, Int32 actionID, String categoryId)
 		{
-			String sql = "";
 			String categoryIds = ToIdList(categoryId);
 
-			sql = "SELECT pa.description" + ((italian) ? "" : "_DE") + " AS SVALUE\nFROM PARTIAL_ACTIONS AS pa\nWHERE pa.ID in (Select spa.partial_action_id from standard_partial_actions spa, PARTIAL_ACTION_CAT_STANDARD pacs, category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons\n\nwhere c.id=spa.construction_category_id and pacs.PARTIAL_ACTIONS_CATEGORY_ID in (" + categoryIds + ") and pacs.STANDARD_PARTIAL_ACTION=spa.ID and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " AND spa.ID not in (SELECT spae.STANDARD_PARTIAL_ACTION_ID from STANDARD_PARTIAL_ACTION_EXCEPTIONS spae where  spae.CONSTRUCTION_ID=" + constructionID.ToString() + "))\n\nor pa.ID in (Select spae.partial_action_id from standard_partial_actions spa,PARTIAL_ACTION_CAT_STANDARD pacs,  category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons, STANDARD_PARTIAL_ACTION_EXCEPTIONS spae\n\nwhere c.id=spa.construction_category_id and pacs.PARTIAL_ACTIONS_CATEGORY_ID in (" + categoryIds + ") and pacs.STANDARD_PARTIAL_ACTION=spa.ID and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " and spae.STANDARD_PARTIAL_ACTION_ID=spa.ID and spae.CONSTRUCTION_ID=cons.ID);";
+			String sql = "SELECT pa.description" + ((italian) ? "" : "_DE") + " AS SVALUE\nFROM PARTIAL_ACTIONS AS pa\nWHERE pa.ID in (Select spa.partial_action_id from standard_partial_actions spa, PARTIAL_ACTION_CAT_STANDARD pacs, category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons\n\nwhere c.id=spa.construction_category_id and pacs.PARTIAL_ACTIONS_CATEGORY_ID in (" + categoryIds + ") and pacs.STANDARD_PARTIAL_ACTION=spa.ID and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " AND spa.ID not in (SELECT spae.STANDARD_PARTIAL_ACTION_ID from STANDARD_PARTIAL_ACTION_EXCEPTIONS spae where  spae.CONSTRUCTION_ID=" + constructionID.ToString() + "))\n\nor pa.ID in (Select spae.partial_action_id from standard_partial_actions spa,PARTIAL_ACTION_CAT_STANDARD pacs,  category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons, STANDARD_PARTIAL_ACTION_EXCEPTIONS spae\n\nwhere c.id=spa.construction_category_id and pacs.PARTIAL_ACTIONS_CATEGORY_ID in (" + categoryIds + ") and pacs.STANDARD_PARTIAL_ACTION=spa.ID and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " and spae.STANDARD_PARTIAL_ACTION_ID=spa.ID and spae.CONSTRUCTION_ID=cons.ID);";
 
 			return this.Context.GetObject<SkalarString>(new SqlQuery(sql, constructionID, actionID))?.Value;
 		}
@@ -253,9 +252,7 @@ namespace AltaNex.DAL {
 		/// </summary>
 		public PartialAction GetPartialActionFrom(Int32 constructionID, Int32 actionID)
 		{
-			String sql = "";
-
-			sql = "SELECT * from PARTIAL_ACTIONS pa\n\n  where pa.ID in (Select spa.partial_action_id from standard_partial_actions spa, category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons\n\n  where c.id=spa.construction_category_id and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " AND spa.ID not in (SELECT spae.STANDARD_PARTIAL_ACTION_ID from STANDARD_PARTIAL_ACTION_EXCEPTIONS spae where  spae.CONSTRUCTION_ID=" + constructionID.ToString() + "))\n\n  or pa.ID in (Select spae.partial_action_id from standard_partial_actions spa, category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons, STANDARD_PARTIAL_ACTION_EXCEPTIONS spae\n\n  where c.id=spa.construction_category_id and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " and spae.STANDARD_PARTIAL_ACTION_ID=spa.ID and spae.CONSTRUCTION_ID=cons.ID);";
+			String sql = "SELECT * from PARTIAL_ACTIONS pa\n\n  where pa.ID in (Select spa.partial_action_id from standard_partial_actions spa, category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons\n\n  where c.id=spa.construction_category_id and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " AND spa.ID not in (SELECT spae.STANDARD_PARTIAL_ACTION_ID from STANDARD_PARTIAL_ACTION_EXCEPTIONS spae where  spae.CONSTRUCTION_ID=" + constructionID.ToString() + "))\n\n  or pa.ID in (Select spae.partial_action_id from standard_partial_actions spa, category c , FUNCTIONAL_CATEGORY func, CONSTRUCTION cons, STANDARD_PARTIAL_ACTION_EXCEPTIONS spae\n\n  where c.id=spa.construction_category_id and func.CATEGORY_ID=c.ID and cons.FUNCTIONAL_CATEGORY_ID=func.ID and action_id=" + actionID.ToString() + " and cons.ID=" + constructionID.ToString() + " and spae.STANDARD_PARTIAL_ACTION_ID=spa.ID and spae.CONSTRUCTION_ID=cons.ID);";
 
 			return this.Context.GetObject<PartialAction>(new SqlQuery(sql, constructionID, actionID));
 		}
