@@ -35,19 +35,19 @@ namespace AltaNex
         }
         private void SetupLanguage()
         {
-            labelControl1.Text = string.Format(AltaNex.Properties.Resources.version, Assembly.GetExecutingAssembly().GetName().Version.ToString().Substring(0, Assembly.GetExecutingAssembly().GetName().Version.ToString().Length - 2));
+            labelControl1.Text = string.Format(Resources.version, Assembly.GetExecutingAssembly().GetName().Version.ToString().Substring(0, Assembly.GetExecutingAssembly().GetName().Version.ToString().Length - 2));
 
             // Only non-Italian settings load resource texts; with "it" the Italian designer texts
             // set in InitializeComponent stay.
-            if (AltaNex.Properties.Settings.Default.Language != "it")
+            if (Settings.Default.Language != "it")
             {
-                Text = AltaNex.Properties.Resources.about;
-                labelControl2.Text = AltaNex.Properties.Resources.developedwith;
-                labelControl3.Text = AltaNex.Properties.Resources.ingenorder;
-                labelControl4.Text = AltaNex.Properties.Resources.kim;
-                labelControl5.Text = AltaNex.Properties.Resources.kimadress;
-                labelControl6.Text = AltaNex.Properties.Resources.kimcap;
-                labelControl7.Text = AltaNex.Properties.Resources.kimstate;
+                Text = Resources.about;
+                labelControl2.Text = Resources.developedwith;
+                labelControl3.Text = Resources.ingenorder;
+                labelControl4.Text = Resources.kim;
+                labelControl5.Text = Resources.kimadress;
+                labelControl6.Text = Resources.kimcap;
+                labelControl7.Text = Resources.kimstate;
                 
             }
         }

@@ -39,12 +39,12 @@ namespace AltaNex
         /// Edit mode. No list of already chosen items is kept, so the duplicate check in
         /// PopulateObject is skipped and the item may keep its own key.
         /// </summary>
-        public AddConstructionDialog(ConstructionDisplayItem _c)
+        public AddConstructionDialog(ConstructionDisplayItem construction)
         {
             InitializeComponent();
             SetupForm();
             SetupLanguage();
-            _currentConstruction = _c;
+            _currentConstruction = construction;
             // The category is locked when editing; only the functional category and the code below
             // it can change.
             categorylookUpEdit1.Enabled = false;

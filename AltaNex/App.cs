@@ -16,7 +16,7 @@ namespace AltaNex
     public class App : IApp, IDisposable
     {
 
-        #region Static Propierties
+        #region Static Properties
 
         /// <summary>
         /// Self reference to the singleton instance. 
@@ -40,7 +40,7 @@ namespace AltaNex
 
         private bool disposed;
         
-        private string[] argsc = new string[] { };
+        private string[] arguments = new string[] { };
       
         /// <summary>
         /// Runs once, when the static instance is created, so AppManager holds this App and the
@@ -72,7 +72,7 @@ namespace AltaNex
 
         private ISingleInstanceEnforcer GetSingleInstanceEnforcer()
         {
-            return new MainForm(argsc);
+            return new MainForm(arguments);
         }
 
         #endregion
@@ -82,8 +82,8 @@ namespace AltaNex
         public void Start(string[] args)
         {
             // Must be set before the tracker is created, since the enforcer callback builds
-            // MainForm from argsc.
-            argsc = args;
+            // MainForm from arguments.
+            arguments = args;
 
             // Both calls must come before any form or control is created.
             Application.EnableVisualStyles();
@@ -97,7 +97,7 @@ namespace AltaNex
                 if (tracker.IsFirstInstance)
                 {
                     String release = ServiceFactory.Current.SecurityService.GetLastRelease();
-                    if ((ServiceFactory.Current.SecurityService.checkinternetconnectivity() == true) && (release != "Error") &&
+                    if (ServiceFactory.Current.SecurityService.checkinternetconnectivity() && (release != "Error") &&
                         (Assembly.GetExecutingAssembly().GetName().Version.ToString() != release.Replace("\n","")))
                     {
                         UITools.ShowInformationMessage(Properties.Resources.UpdateAvailable);
@@ -143,10 +143,9 @@ namespace AltaNex
                     {
                         // If no command line arguments, then a message will be broadcast, so we want
                         // to pull the instance that is currently running to the foreground.
-                        IntPtr HWND_BROADCAST = (IntPtr)0xFFFF;
                         // Posted to every top-level window. Only a window that handles
                         // BringToFrontMessage reacts.
-                        WinAPI.PostMessage(HWND_BROADCAST, BringToFrontMessage, (IntPtr)0, (IntPtr)0);
+                        WinAPI.PostMessage((IntPtr)WinAPI.HWND_BROADCAST, BringToFrontMessage, IntPtr.Zero, IntPtr.Zero);
                     }
                 }
             }
@@ -170,7 +169,7 @@ namespace AltaNex
 
         public void Dispose()
         {
-            // Anything disposable goest here
+            // Anything disposable goes here
         }
 
         #endregion

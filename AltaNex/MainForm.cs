@@ -209,7 +209,7 @@ namespace AltaNex
             List<SummaryDisplayItem> summaries = new List<SummaryDisplayItem>();
             bool reduced = false;
             foreach (ConstructionDisplayItem c in _constructions)
-                foreach (IGrouping<int, ActionDisplayItem> phase in _actions.Where(a => a.HasColumn(c.UniqueKey)).GroupBy(a => a.Category.FuncCatID).OrderBy(g => g.Key))
+                foreach (IGrouping<int, ActionDisplayItem> phase in _actions.Where(a => a.HasColumn(c.UniqueKey)).GroupBy(a => a.Action.FuncCatID).OrderBy(g => g.Key))
                 {
                     SummaryDisplayItem summary = new SummaryDisplayItem(c, keyparam);
                     summary.FunctionalCategoryName = phase.First().CategoryNameLang;

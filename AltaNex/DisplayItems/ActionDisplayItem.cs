@@ -9,7 +9,7 @@ namespace AltaNex.DisplayItems
 {
 	public class ActionDisplayItem 
 	{
-		private BE.Action _categ;
+		private BE.Action _action;
 		
 		public List<String> columns { get; set; }
 		public List<String> nonstandardcolumns { get; set; }
@@ -37,7 +37,7 @@ namespace AltaNex.DisplayItems
 					// A failed lookup leaves the column enabled as a standard column.
 					try 
 					{
-						PartialAction pa =   ServiceFactory.Current.ConstructionService.GetPartialActionFrom(id, _categ.ID);
+						PartialAction pa =   ServiceFactory.Current.ConstructionService.GetPartialActionFrom(id, _action.ID);
 						if (pa != null) 
 						{
 							AddPartialAction(column,pa);
@@ -52,20 +52,20 @@ namespace AltaNex.DisplayItems
 		}
 
 		/// <summary>
-		/// Keeps only the index column: source [A,B,C], index B gives [B]. Other columns are
+		/// Keeps only the given column: source [A,B,C], column B gives [B]. Other columns are
 		/// already in the copy, so addremoveColumn removes them and never looks up id -1.
 		/// </summary>
-		public ActionDisplayItem(ActionDisplayItem toclone,string index) 
+		public ActionDisplayItem(ActionDisplayItem toclone,string column) 
 		{
 			columns = new List<string>(toclone.columns);
 			nonstandardcolumns = new List<string>(toclone.nonstandardcolumns);
-			_categ = toclone._categ;
+			_action = toclone._action;
 			columnvalues = new Dictionary<string, string>(toclone.columnvalues);
 			_columnPartialActions = new Dictionary<string, PartialAction>(toclone._columnPartialActions);
 			// Enumerates the source's list so removals from this copy do not break the loop.
 			foreach (String c in toclone.columns) 
 			{
-				if (!c.Equals(index) ) //se è una colonna diversa
+				if (!c.Equals(column) ) //se è una colonna diversa
 				{
 					addremoveColumn(c, -1);
 				}
@@ -83,31 +83,31 @@ namespace AltaNex.DisplayItems
 			nonstandardcolumns = new List<string>();
 		}
 
-		public BE.Action Category 
+		public BE.Action Action 
 		{
-			get { return this._categ; }
-			set { this._categ = value; }
+			get { return this._action; }
+			set { this._action = value; }
 		}
 
 		 public int ID 
 		{
  			 get  
 			 { 
-				 if(this._categ == null)
+				 if(this._action == null)
 					 return 0;
-				 return _categ.ID; 
+				 return _action.ID; 
 			 }
 		}
 
-        public ActionDisplayItem(BE.Action cat)
+        public ActionDisplayItem(BE.Action action)
         {
-            if (cat == null)
-                throw new ArgumentNullException("atdisp");
+            if (action == null)
+                throw new ArgumentNullException("action");
             this.columns = new List<string>();
 			this.nonstandardcolumns = new List<string>();
 			_columnPartialActions = new Dictionary<string, PartialAction>();
 			this.columnvalues =   new Dictionary<string, string>();
-            this._categ = cat;
+            this._action = action;
         }
 
 		/// <summary>
@@ -117,16 +117,16 @@ namespace AltaNex.DisplayItems
 		{
 			get
 			{
-				if (Settings.Default.Language == "de" && !string.IsNullOrEmpty(_categ.DescriptionDE))
-					return _categ.DescriptionDE;
+				if (Settings.Default.Language == "de" && !string.IsNullOrEmpty(_action.DescriptionDE))
+					return _action.DescriptionDE;
 				else
-					return _categ.Description;
+					return _action.Description;
 			}
 		}
 
 		public string Code
 		{
-			get { return _categ.CODE.Trim(); }
+			get { return _action.CODE.Trim(); }
 		}
 
 		public string CategoryNameLang
@@ -135,17 +135,17 @@ namespace AltaNex.DisplayItems
 			{
 				if (Settings.Default.Language == "de")
 				{
-					if (!string.IsNullOrEmpty(_categ.CategoryNameDE))
-						return _categ.CategoryNameDE;
+					if (!string.IsNullOrEmpty(_action.CategoryNameDE))
+						return _action.CategoryNameDE;
 					else
-						return _categ.CategoryName;
+						return _action.CategoryName;
 				}
 				else
 				{
-					if (!string.IsNullOrEmpty(_categ.CategoryNameIT))
-						return _categ.CategoryNameIT;
+					if (!string.IsNullOrEmpty(_action.CategoryNameIT))
+						return _action.CategoryNameIT;
 					else
-						return _categ.CategoryName;
+						return _action.CategoryName;
 				}
 			}
 		}
@@ -154,13 +154,13 @@ namespace AltaNex.DisplayItems
 		{
 			get
 			{
-				return _categ.CategoryName;
+				return _action.CategoryName;
 			}
 		}
 
 		public String CategoryNameOTHER
 		{
-			get { return _categ.CategoryNameOTHER; }
+			get { return _action.CategoryNameOTHER; }
 		}
 		
 
@@ -174,46 +174,46 @@ namespace AltaNex.DisplayItems
 			return columns.Count == 0;
 		}
 
-		public bool HasColumn(String p)
+		public bool HasColumn(String column)
 		{
-			return columns.Contains(p);
+			return columns.Contains(column);
 		}
 		public decimal  CalculatedFactor { get; set; }
 		public Dictionary<String, String> columnvalues { get; set; }
 		public Dictionary<String, PartialAction> _columnPartialActions { get; set; }
 
-		internal PartialAction getColumnPartialAction(string p) 
+		internal PartialAction getColumnPartialAction(string column) 
 		{
-			if (this._columnPartialActions.ContainsKey(p) ) 
+			if (this._columnPartialActions.ContainsKey(column) ) 
 			{
-				return _columnPartialActions[p];
+				return _columnPartialActions[column];
 			}
 			return null;
 		}
 
-		internal void RemovePartialAction(string p) 
+		internal void RemovePartialAction(string column) 
 		{
-			if (this._columnPartialActions.ContainsKey(p)) 
+			if (this._columnPartialActions.ContainsKey(column)) 
 			{
-				_columnPartialActions.Remove(p);
+				_columnPartialActions.Remove(column);
 			}
 		}
 
 		/// <summary>
 		/// Replaces an existing entry, since Dictionary.Add throws on a duplicate key.
 		/// </summary>
-		internal void AddPartialAction(string p, PartialAction partialAction) 
+		internal void AddPartialAction(string column, PartialAction partialAction) 
 		{
-			if (_columnPartialActions.ContainsKey(p)) 
+			if (_columnPartialActions.ContainsKey(column)) 
 			{
-				_columnPartialActions.Remove(p);
+				_columnPartialActions.Remove(column);
 			}
-			this._columnPartialActions.Add(p, partialAction);
+			this._columnPartialActions.Add(column, partialAction);
 		}
 
-		internal bool hasColumnPartialAction(string p) 
+		internal bool hasColumnPartialAction(string column) 
 		{
-			return this._columnPartialActions.ContainsKey(p);
+			return this._columnPartialActions.ContainsKey(column);
 		}
 	}
 

@@ -44,7 +44,7 @@ namespace AltaNex.DisplayItems
         public FunctionalCategoryDisplayItem(FunctionalCategory cat)
         {
             if (cat == null)
-                throw new ArgumentNullException("atdisp");
+                throw new ArgumentNullException("cat");
 
             _categ = cat;
         }
@@ -98,7 +98,7 @@ namespace AltaNex.DisplayItems
         public CategoryDisplayItem(Category cat)
         {
             if (cat == null)
-                throw new ArgumentNullException("atdisp");
+                throw new ArgumentNullException("cat");
 
             _categ = cat;
         }

@@ -12,11 +12,11 @@ namespace AltaNex.DisplayItems
     [Serializable]
     public class ConstructionDisplayItem
     {
-        private Construction _categ;
+        private Construction _construction;
         public Construction Construction
         {
-            get { return _categ; }
-            set { _categ = value; }
+            get { return _construction; }
+            set { _construction = value; }
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace AltaNex.DisplayItems
 
         public string CODE
         {
-            get { return _categ.CODE; }
+            get { return _construction.CODE; }
         }
 
         /// <summary>
@@ -41,29 +41,29 @@ namespace AltaNex.DisplayItems
         {
             get
             {
-                if (_categ == null)
+                if (_construction == null)
                     return 0;
-                return _categ.ID;
+                return _construction.ID;
             }
         }
 
         public ConstructionDisplayItem() { }
-        public ConstructionDisplayItem(Construction cat)
+        public ConstructionDisplayItem(Construction construction)
         {
-            if (cat == null)
-                throw new ArgumentNullException("atdisp");
+            if (construction == null)
+                throw new ArgumentNullException("construction");
 
-            _categ = cat;
+            _construction = construction;
         }
 
         public string Name
         {
             get
             {
-                if (Settings.Default.Language == "de" && !string.IsNullOrEmpty(_categ.DescriptionDE))
-                    return _categ.DescriptionDE;
+                if (Settings.Default.Language == "de" && !string.IsNullOrEmpty(_construction.DescriptionDE))
+                    return _construction.DescriptionDE;
                 else
-                    return _categ.Description;
+                    return _construction.Description;
             }
         }
 
@@ -93,7 +93,7 @@ namespace AltaNex.DisplayItems
 
         public decimal Factor
         {
-            get { return _categ.FACTOR; }
+            get { return _construction.FACTOR; }
         }
 
         /// <summary>
@@ -118,17 +118,17 @@ namespace AltaNex.DisplayItems
             {
                 if (Settings.Default.Language == "de")
                 {
-                    if (!string.IsNullOrEmpty(_categ.MainCategoryNameDE))
-                        return _categ.MainCategoryNameDE;
+                    if (!string.IsNullOrEmpty(_construction.MainCategoryNameDE))
+                        return _construction.MainCategoryNameDE;
                     else
-                        return _categ.MainCategoryName;
+                        return _construction.MainCategoryName;
                 }
                 else
                 {
-                    if (!string.IsNullOrEmpty(_categ.MainCategoryNameIT))
-                        return _categ.MainCategoryNameIT;
+                    if (!string.IsNullOrEmpty(_construction.MainCategoryNameIT))
+                        return _construction.MainCategoryNameIT;
                     else
-                        return _categ.MainCategoryName;
+                        return _construction.MainCategoryName;
                 }
             }
         }
@@ -140,21 +140,21 @@ namespace AltaNex.DisplayItems
         {
             get
             {
-                return _categ.MainCategoryName;
+                return _construction.MainCategoryName;
             }
         } 
 
         public string CategoryNameOTHER
         {
             get{
-                return _categ.MainCategoryNameOTHER;
+                return _construction.MainCategoryNameOTHER;
             }
         }
         
         public int CategoryID
         {
             get {
-                return _categ.MainCategoryId;
+                return _construction.MainCategoryId;
             }
         }
 

@@ -19,7 +19,7 @@ namespace AltaNex.SingleInstancing
                 throw new ArgumentNullException("message", "message cannot be null.");
             }
 
-            this.message = (object)message;
+            this.message = message;
         }
 
         public object Message
